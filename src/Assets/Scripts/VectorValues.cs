@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[CreateAssetMenu]
+public class VectorValue : ScriptableObject
+{
+    public Vector2 intialvalue;
+}
