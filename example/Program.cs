@@ -66,7 +66,7 @@ public class Engine
         material = background.AddComponent<MeshRenderer>().material;
         background.AddComponent<TextureScroller>();
         door = new GameObject();
-        sceneTrasnsition transition = door.AddComponent<sceneTrasnsition>();
+        sceneTransition transition = door.AddComponent<sceneTransition>();
         transition.sceneToLoad = first ? "Level2" : "Level1";
         transition.playerPosition = new Vector2(first ? -5 : 5, 0);
         transition.playerStorage = storage;

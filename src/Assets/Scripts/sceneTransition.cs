@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 
-public class sceneTrasnsition : MonoBehaviour
+public class sceneTransition : MonoBehaviour
 {
     public string sceneToLoad;
     public Vector2 playerPosition;
